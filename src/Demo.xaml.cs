@@ -1,4 +1,3 @@
-using Plugin.Connectivity;
 using Newtonsoft.Json;
 using System;
 using System.Net.Http;

@@ -1,0 +1,7 @@
+namespace App2
+{
+    public interface IAdInterstitialVideo
+    {
+        void ShowAdVideo();
+    }
+}
