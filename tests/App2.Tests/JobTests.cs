@@ -9,8 +9,9 @@ namespace App2.Tests
     // Application.Current and DependencyService are static: every test stays in this one class.
     public class JobTests
     {
-        const string Menu = "== OkCredit Guide\n[banner Standardbanner]\n[1] OkCredit Inroduction\n[2] Login to OkCredit\n"
+        const string MenuBody = "[banner Standardbanner]\n[1] OkCredit Inroduction\n[2] Login to OkCredit\n"
             + "[3] Add Customer on OkCredit\n[4] Banifits of OkCredit\n[5] Create Reports on OkCredit\n[6] Use of OkCredit\n[banner Standardbanner]\n";
+        const string Menu = "== OkCredit Guide\n" + MenuBody;
         const string Topic = "== OkCredit Guide #FF44C4A1\n";
 
         readonly StringWriter output = new StringWriter { NewLine = "\n" };
@@ -59,7 +60,7 @@ namespace App2.Tests
         {
             var shown = Run("1\nb\n3\n");
 
-            Assert.Contains("[image img1.png]\n[banner Standardbanner]\n[interstitial ad]\n" + Topic + Menu.Substring(Menu.IndexOf('\n') + 1), shown);
+            Assert.Contains("[image img1.png]\n[banner Standardbanner]\n[interstitial ad]\n" + Topic + MenuBody, shown);
             Assert.EndsWith("[image img3.png]\n[banner Standardbanner]\n", shown);
             Assert.StartsWith(Topic + "And now let's add", shown.Substring(shown.LastIndexOf(Topic)));
             Assert.Empty(Application.Current.Properties);
