@@ -16,7 +16,7 @@ namespace App2
 		public Demo()
 		{
 			InitializeComponent();
-			if ((Device.RuntimePlatform == "Android"))
+			if (Device.RuntimePlatform == Device.Android)
 			{
 				DependencyService.Get<IAdInterstitialVideo>().ShowAdVideo();
 			}
@@ -28,7 +28,7 @@ namespace App2
 		/// </summary>
 		public async void Button_Clicked_1(object sender, EventArgs e)
 		{
-			if ((Device.RuntimePlatform == "Android"))
+			if (Device.RuntimePlatform == Device.Android)
 			{
 				DependencyService.Get<IAdInterstitial>().ShowAd();
 			}
@@ -50,7 +50,7 @@ namespace App2
 			await Navigation.PushAsync(new Decription());
 
 			// This runs only after PushAsync completes, so the ad follows the new page appearing.
-			if ((Device.RuntimePlatform == "Android"))
+			if (Device.RuntimePlatform == Device.Android)
 			{
 				DependencyService.Get<IAdInterstitialVideo>().ShowAdVideo();
 			}
@@ -64,7 +64,7 @@ namespace App2
 
 			await Navigation.PushAsync(new Decription());
 
-			if ((Device.RuntimePlatform == "Android"))
+			if (Device.RuntimePlatform == Device.Android)
 			{
 				DependencyService.Get<IAdInterstitial>().ShowAd();
 			}
@@ -78,7 +78,7 @@ namespace App2
 
 			await Navigation.PushAsync(new Decription());
 
-			if ((Device.RuntimePlatform == "Android"))
+			if (Device.RuntimePlatform == Device.Android)
 			{
 				DependencyService.Get<IAdInterstitial>().ShowAd();
 			}
@@ -92,7 +92,7 @@ namespace App2
 
 			await Navigation.PushAsync(new Decription());
 
-			if ((Device.RuntimePlatform == "Android"))
+			if (Device.RuntimePlatform == Device.Android)
 			{
 				DependencyService.Get<IAdInterstitialVideo>().ShowAdVideo();
 			}
@@ -106,7 +106,7 @@ namespace App2
 
 			await Navigation.PushAsync(new Decription());
 
-			if ((Device.RuntimePlatform == "Android"))
+			if (Device.RuntimePlatform == Device.Android)
 			{
 				DependencyService.Get<IAdInterstitialVideo>().ShowAdVideo();
 			}
@@ -123,7 +123,7 @@ namespace App2
 
 			await Navigation.PushAsync(new Decription());
 
-			if ((Device.RuntimePlatform == "Android"))
+			if (Device.RuntimePlatform == Device.Android)
 			{
 				DependencyService.Get<IAdInterstitialVideo>().ShowAdVideo();
 			}
