@@ -21,6 +21,6 @@ namespace App2
         {
         }
 
-        public AdBanner.Sizes Size { get; set; }
+        public Sizes Size { get; set; }
     }
 }
